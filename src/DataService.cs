@@ -1,0 +1,118 @@
+using UnityEngine;
+using System.Collections;
+using System.IO;
+using System.Collections.Generic;
+using SQLite4Unity3d;
+using System.Linq;
+using System.Linq.Expressions;
+
+public class DataService
+{
+    private SQLiteConnection _connection;
+    //  constructor
+    public DataService(string DatabaseName)
+    {
+        // persistent data path
+        var dbPath = string.Format(@"{0}/{1}", Application.persistentDataPath, DatabaseName);
+        // The bundled database is copied only on first run, so later runs open the writable copy
+        // and keep its changes.
+        if (!File.Exists(dbPath))
+        {
+            Debug.Log("Database not in Persistent path");
+            // if it doesn't ->
+            // then file is in StreamingAssets
+            var loadDB = new WWW("jar:file://" + Application.dataPath + "!/assets/" + DatabaseName);  // this is the path to your StreamingAssets in android
+            // Busy-waits until the load finishes, because bytes are only complete once isDone is
+            // true; this blocks the calling thread.
+            while (!loadDB.isDone) { }
+            // then save to Application.persistentDataPath
+            File.WriteAllBytes(dbPath, loadDB.bytes);
+            Debug.Log("Database written");
+        }
+
+        var dbUri = dbPath;
+        // Create makes a new empty database if the file is absent at this path.
+        _connection = new SQLiteConnection(dbUri, SQLiteOpenFlags.ReadWrite | SQLiteOpenFlags.Create, false);
+        Debug.Log("Final PATH: " + dbUri); 
+    }  
+
+    public IEnumerable<Question> GetQuestions()
+    {
+        // The table query runs lazily, each time it is enumerated.
+        return _connection.Table<Question>();
+    }
+    public Question GetRandomQuestionByLevel(int level)
+    {
+        var ids = new List<int>();
+        var q = _connection.Table<Question>().Where(x => x.Level == level && ids.Contains(x.Id));
+        var count = q.Count();
+        var rand = UnityEngine.Random.Range(0, count);
+        return q.ElementAt(rand);
+        
+    }
+    public Question GetRandomQuestionByLevel(int level, List<int> ids)
+    {
+
+        var q = _connection.Table<Question>().Where(x => x.Level == level && ids.Contains(x.Id));
+        if (q == null)
+        {
+            q = _connection.Table<Question>().Where(x => x.Level == 1 && ids.Contains(x.Id));
+        }
+        var count = q.Count();
+        var rand = UnityEngine.Random.Range(0, count);
+        return q.ElementAt(rand);
+
+    }
+
+    public Question GetQuestionById(int id)
+    {
+        var q = _connection.Table<Question>().Where(x => x.Id == id).FirstOrDefault();
+        return q;
+    }
+    public Question GetQuestionByCategory(int CategoryId, int level)
+    {
+        var q = _connection.Table<Category_Question>().Where(x => x.Category_Id == CategoryId);
+        var count = q.Count();
+        var rand = UnityEngine.Random.Range(0, count - 1);
+        var catQ = q.ElementAt(rand);
+        var qs = new List<int>(); 
+        // Collects every question id linked to the category, so the level pick is limited to that
+        // category.
+        foreach (var catQuestion in q)
+        {
+            qs.Add(catQuestion.Question_Id);
+        }
+        return GetRandomQuestionByLevel(level, qs);
+
+    }
+    public Answer GetRightAnswer(int questionId)
+    {
+        // Returns null when the question has no answer with IsAnswer set to 1.
+        var q = _connection.Table<Answer>().Where(
+        x => x.IsAnswer == 1 && x.Question_Id == questionId
+        ).FirstOrDefault();
+        return q;
+
+    }
+    public IEnumerable<Answer> GetAnswerList(int questionId)
+    {
+        var q = _connection.Table<Answer>().Where(x => x.Question_Id == questionId);
+        var count = q.Count();
+        return q;
+
+    }
+    public Category GetRandomCategory(List<int> prevCategories)
+    {
+        // Categories whose Id is in prevCategories are excluded, so a played category is not
+        // picked again.
+        var q = _connection.Table<Category>().Where(x => !prevCategories.Contains(x.Id));
+        var count = q.Count();
+        // Unity's integer Random.Range excludes the max, so rand is between 0 and count - 1. With
+        // no matching rows, ElementAt throws.
+        var rand = UnityEngine.Random.Range(0, count);
+        var cat = q.ElementAt(rand);
+
+        return cat;
+
+    }
+}
