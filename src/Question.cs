@@ -1,0 +1,5 @@
+public class Question
+{
+    public int Id { get; set; }
+    public int Level { get; set; }
+}
