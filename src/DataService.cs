@@ -43,8 +43,7 @@ public class DataService
     }
     public Question GetRandomQuestionByLevel(int level)
     {
-        var ids = new List<int>();
-        var q = _connection.Table<Question>().Where(x => x.Level == level && ids.Contains(x.Id));
+        var q = _connection.Table<Question>().Where(x => x.Level == level);
         var count = q.Count();
         var rand = UnityEngine.Random.Range(0, count);
         return q.ElementAt(rand);
@@ -54,7 +53,7 @@ public class DataService
     {
 
         var q = _connection.Table<Question>().Where(x => x.Level == level && ids.Contains(x.Id));
-        if (q == null)
+        if (q.Count() == 0)
         {
             q = _connection.Table<Question>().Where(x => x.Level == 1 && ids.Contains(x.Id));
         }

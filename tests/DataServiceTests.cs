@@ -36,9 +36,18 @@ public class DataServiceTests
     }
 
     [Fact]
+    public void RandomQuestionOfALevel()
+    {
+        Assert.Equal(2, Open().GetRandomQuestionByLevel(2).Level);
+    }
+
+    [Fact]
     public void RandomQuestionOfALevelAmongIds()
     {
-        Assert.Equal(2, Open().GetRandomQuestionByLevel(2, new List<int> { 1, 2, 3, 4 }).Id);
+        var data = Open();
+        Assert.Equal(2, data.GetRandomQuestionByLevel(2, new List<int> { 1, 2, 3, 4 }).Id);
+        // Category 3 has no question of level 3: its question of level 1 is taken.
+        Assert.Equal(7, data.GetRandomQuestionByLevel(3, new List<int> { 7, 8 }).Id);
     }
 
     [Fact]
