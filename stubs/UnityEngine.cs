@@ -11,7 +11,7 @@ namespace UnityEngine
 {
     public class Component
     {
-        public GameObject gameObject;
+        public GameObject gameObject { get; internal set; }
 
         public T GetComponent<T>() where T : Component
         {
