@@ -30,10 +30,9 @@ public class DataService
             Debug.Log("Database written");
         }
 
-        var dbUri = dbPath;
         // Create makes a new empty database if the file is absent at this path.
-        _connection = new SQLiteConnection(dbUri, SQLiteOpenFlags.ReadWrite | SQLiteOpenFlags.Create, false);
-        Debug.Log("Final PATH: " + dbUri); 
+        _connection = new SQLiteConnection(dbPath, SQLiteOpenFlags.ReadWrite | SQLiteOpenFlags.Create, false);
+        Debug.Log("Final PATH: " + dbPath); 
     }  
 
     public IEnumerable<Question> GetQuestions()
