@@ -70,9 +70,6 @@ public class DataService
     public Question GetQuestionByCategory(int CategoryId, int level)
     {
         var q = _connection.Table<Category_Question>().Where(x => x.Category_Id == CategoryId);
-        var count = q.Count();
-        var rand = UnityEngine.Random.Range(0, count - 1);
-        var catQ = q.ElementAt(rand);
         var qs = new List<int>(); 
         // Collects every question id linked to the category, so the level pick is limited to that
         // category.
@@ -95,7 +92,6 @@ public class DataService
     public IEnumerable<Answer> GetAnswerList(int questionId)
     {
         var q = _connection.Table<Answer>().Where(x => x.Question_Id == questionId);
-        var count = q.Count();
         return q;
 
     }
