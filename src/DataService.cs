@@ -64,8 +64,7 @@ public class DataService
 
     public Question GetQuestionById(int id)
     {
-        var q = _connection.Table<Question>().Where(x => x.Id == id).FirstOrDefault();
-        return q;
+        return _connection.Table<Question>().Where(x => x.Id == id).FirstOrDefault();
     }
     public Question GetQuestionByCategory(int CategoryId, int level)
     {
@@ -83,16 +82,14 @@ public class DataService
     public Answer GetRightAnswer(int questionId)
     {
         // Returns null when the question has no answer with IsAnswer set to 1.
-        var q = _connection.Table<Answer>().Where(
+        return _connection.Table<Answer>().Where(
         x => x.IsAnswer == 1 && x.Question_Id == questionId
         ).FirstOrDefault();
-        return q;
 
     }
     public IEnumerable<Answer> GetAnswerList(int questionId)
     {
-        var q = _connection.Table<Answer>().Where(x => x.Question_Id == questionId);
-        return q;
+        return _connection.Table<Answer>().Where(x => x.Question_Id == questionId);
 
     }
     public Category GetRandomCategory(List<int> prevCategories)
@@ -104,9 +101,7 @@ public class DataService
         // Unity's integer Random.Range excludes the max, so rand is between 0 and count - 1. With
         // no matching rows, ElementAt throws.
         var rand = UnityEngine.Random.Range(0, count);
-        var cat = q.ElementAt(rand);
-
-        return cat;
+        return q.ElementAt(rand);
 
     }
 }
